@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.MessageCenter.Localization;
+
+public class MessageCenterResource
+{
+}
