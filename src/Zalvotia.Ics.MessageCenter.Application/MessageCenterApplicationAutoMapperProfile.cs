@@ -27,8 +27,6 @@ public class MessageCenterApplicationAutoMapperProfile : Profile
         CreateMap<MessageCenterWxRecord, MessageCenterWxRecordDto>();
         CreateMap<CreateUpdateMessageCenterWxRecordDto, MessageCenterWxRecord>(MemberList.Source);
         CreateMap<MessageCenterWxRecordEto, MessageCenterWxRecord>(MemberList.Source);
-        CreateMap<MessageCenterGroup, MessageCenterGroupDto>();
-        CreateMap<CreateUpdateMessageCenterGroupDto, MessageCenterGroup>(MemberList.Source);
 
     }
 }

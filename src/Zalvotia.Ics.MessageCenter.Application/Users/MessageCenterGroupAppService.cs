@@ -18,6 +18,10 @@ public class MessageCenterGroupAppService : CrudAppService<
      IMessageCenterGroupAppService
 {
     private readonly IMessageCenterGroupRepository _repository;
+    protected override string GetPolicyName { get; set; }
+    = "MessageCenter.MessageCenterGroup";
+    protected override string GetListPolicyName { get; set; }
+    = "MessageCenter.MessageCenterGroup";
     protected override string CreatePolicyName { get; set; }
     = "MessageCenter.MessageCenterGroup.Create";
     protected override string UpdatePolicyName { get; set; }
